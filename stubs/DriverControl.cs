@@ -81,10 +81,15 @@ namespace ComSystem.BaseClasses.EditDriver
 		protected void DDX_Text(bool bSave, Control ctrl, string strKey)
 		{
 			Bind(strKey, ctrl);
+			NumericUpDown UpDown = ctrl as NumericUpDown;
 			if (bSave)
 				m_api[strKey] = ctrl.Text;
-			else
+			else if (UpDown == null)
 				ctrl.Text = Setting(strKey);
+			else
+				// Mono's NumericUpDown can keep its old value under a new text, so the text's
+				// value is set, kept within the control's range as Windows keeps it.
+				UpDown.Value = Math.Min(UpDown.Maximum, Math.Max(UpDown.Minimum, Convert.ToDecimal(Setting(strKey))));
 		}
 
 		protected void DDX_Radio(bool bSave, RadioButton Radio, string strKey, string strValue)
