@@ -6,16 +6,8 @@ using Xunit;
 
 namespace ComSystem.Drivers.TORREZO.Tests
 {
-	public class DeviceTests
+	public class DeviceTests : NodeTests
 	{
-		private DriverAPI m_api;
-		private DriverProperty m_Driver;
-
-		public DeviceTests()
-		{
-			m_Driver = DriverTests.NewDriver(out m_api);
-		}
-
 		// As the editor runs a device page: NewGUI, then ControlInitialize, then the load.
 		private DeviceControl OpenPage(string strGroup, string strAddress, uint uiLoaded = 0)
 		{

@@ -8,10 +8,13 @@ using Xunit;
 
 namespace ComSystem.Drivers.TORREZO.Tests
 {
-	public class DriverTests
+	// A node with its default settings, registered under id 1 as the editor does.
+	public abstract class NodeTests
 	{
-		// A node with its default settings, registered under id 1 as the editor does.
-		internal static DriverProperty NewDriver(out DriverAPI api)
+		protected DriverAPI m_api;
+		protected DriverProperty m_Driver = new DriverProperty();
+
+		protected NodeTests()
 		{
 			Hashtable Defaults = new Hashtable();
 			Defaults["[node],model"] = "0";
@@ -22,31 +25,28 @@ namespace ComSystem.Drivers.TORREZO.Tests
 			Defaults["[sio],DataLength"] = "8";
 			Defaults["[sio],Parity"] = "1";
 			Defaults["[sio],StopBit"] = "1";
-			api = new DriverAPI(Defaults);
-			DriverProperty Driver = new DriverProperty();
-			Driver.RegisterDriverAPI(1, api);
-			return Driver;
+			m_api = new DriverAPI(Defaults);
+			m_Driver.RegisterDriverAPI(1, m_api);
 		}
+	}
 
+	public class DriverTests : NodeTests
+	{
 		[Fact]
 		public void NameAndMakerComeFromTheStringResource()
 		{
-			DriverAPI api;
-			DriverProperty Driver = NewDriver(out api);
-			Assert.Equal("TORREZO Serial", Driver.GetPropertyName(1));
-			Assert.Equal("TORREZO", Driver.GetPropertyMakerName(1));
+			Assert.Equal("TORREZO Serial", m_Driver.GetPropertyName(1));
+			Assert.Equal("TORREZO", m_Driver.GetPropertyMakerName(1));
 		}
 
 		[Fact]
 		public void NewGUIHandsThePageTheNodeAndGroupOrGivesNull()
 		{
-			DriverAPI api;
-			DriverProperty Driver = NewDriver(out api);
-			PortSIOControl Page = Assert.IsType<PortSIOControl>(Driver.NewGUI(1, "guiportsio"));
-			Assert.Same(api, Page.DriverAPIs);
+			PortSIOControl Page = Assert.IsType<PortSIOControl>(m_Driver.NewGUI(1, "guiportsio"));
+			Assert.Same(m_api, Page.DriverAPIs);
 			Assert.Equal("guiportsio", Page.Group);
-			Assert.Null(Driver.NewGUI(1, "guiunknown"));
-			Assert.Equal(0u, Driver.InQuiry(1, "any"));
+			Assert.Null(m_Driver.NewGUI(1, "guiunknown"));
+			Assert.Equal(0u, m_Driver.InQuiry(1, "any"));
 		}
 	}
 }

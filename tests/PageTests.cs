@@ -5,16 +5,8 @@ using Xunit;
 
 namespace ComSystem.Drivers.TORREZO.Tests
 {
-	public class PageTests
+	public class PageTests : NodeTests
 	{
-		private DriverAPI m_api;
-		private DriverProperty m_Driver;
-
-		public PageTests()
-		{
-			m_Driver = DriverTests.NewDriver(out m_api);
-		}
-
 		private DriverControl OpenPage(string strGroup)
 		{
 			DriverControl Page = (DriverControl)m_Driver.NewGUI(1, strGroup);
