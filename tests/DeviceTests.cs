@@ -9,12 +9,12 @@ namespace ComSystem.Drivers.TORREZO.Tests
 	public class DeviceTests : NodeTests
 	{
 		// As the editor runs a device page: NewGUI, then ControlInitialize, then the load.
-		private DeviceControl OpenPage(string strGroup, string strAddress, uint uiLoaded = 0)
+		private DeviceControl OpenPage(string strGroup, string strAddress)
 		{
 			m_api["dev,address"] = strAddress;
 			DeviceControl Page = (DeviceControl)m_Driver.NewGUI(1, strGroup);
 			Page.ControlInitialize(strGroup, Convert.ToUInt16(m_api["dev,model"]), strAddress);
-			Assert.Equal(uiLoaded, Page.DoDataExchange(false));
+			Assert.Equal(0u, Page.DoDataExchange(false));
 			return Page;
 		}
 
