@@ -94,7 +94,8 @@ namespace ComSystem.Drivers.TORREZO
             if(ctrl == null)
                 return null;
             else
-                return ctrl.GetSummary();
+                using( ctrl )
+                    return ctrl.GetSummary();
         }
 
 		//======================================
