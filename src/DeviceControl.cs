@@ -110,8 +110,7 @@ namespace ComSystem.Drivers.TORREZO
 			// An empty table means ControlInitialize met an unknown group.
 			if(m_Tbl.Count == 0)	return 0xFFFFFFFF;
 
-			object obj = m_api["dev,model"];
-			ushort usModel = Convert.ToUInt16(obj);
+			ushort usModel = Convert.ToUInt16(m_api["dev,model"]);
 
 			string	strText;
 			string	strDigitPad = "00000";

@@ -27,8 +27,7 @@ namespace ComSystem.Drivers.TORREZO
             // Reads the device model once; 0 selects DeviceControl, any other value selects
             // DeviceControlFp7. Convert.ToInt16 throws if the value is not numeric or is out of
             // short range.
-            object val = DriverAPIs( DriverID )["dev,model"];
-            short sModel = Convert.ToInt16( val );
+            short sModel = Convert.ToInt16( DriverAPIs( DriverID )["dev,model"] );
 
             // MACHINE-SIO状態確認のダイアログ作成
             // PORT-SIO状態確認のダイアログ作成
@@ -103,14 +102,12 @@ namespace ComSystem.Drivers.TORREZO
 		//======================================
 		public override object GetPropertyName( uint DriverID )
 		{
-			string strWork;
 			// Uses the same "<namespace>.String" resource as the settings page; GetString returns
 			// null when the "Name" entry is absent.
 			string strFileName = string.Format("{0}.String", this.GetType().Namespace);
 			ResourceManager rm = new ResourceManager(strFileName, Assembly.GetExecutingAssembly());
 
-			strWork = rm.GetString("Name");
-			return strWork;
+			return rm.GetString("Name");
 		}
 
 		//======================================
@@ -118,13 +115,11 @@ namespace ComSystem.Drivers.TORREZO
 		//======================================
 		public override object GetPropertyMakerName( uint DriverID )
 		{
-			string strWork;
 			// Returns null if the "MakerName" entry is missing from the resource.
 			string strFileName = string.Format("{0}.String", this.GetType().Namespace);
 			ResourceManager rm = new ResourceManager(strFileName, Assembly.GetExecutingAssembly());
 
-			strWork = rm.GetString("MakerName");
-			return strWork;
+			return rm.GetString("MakerName");
 		}
     }
 }

@@ -40,17 +40,14 @@ namespace ComSystem.Drivers.TORREZO
 			// Ties this page to the "guimachinesio" group, the same string DriverProperty.NewGUI
 			// uses to pick this control.
 			Group = "guimachinesio";
-            string strWork;
             // Resource base name is "<namespace>.String"; renaming the namespace breaks the series
             // and name lookups.
             string strFileName = string.Format("{0}.String", this.GetType().Namespace);
             ResourceManager rm = new ResourceManager(strFileName, Assembly.GetExecutingAssembly());
-            strWork = rm.GetString("Series0");
             // Item order is the stored model value: index 0 saves as "0", index 1 as "1" in
             // DoDataExchange, so keep these two adds in this order.
-            cbSeries.Items.Add( strWork );
-            strWork = rm.GetString("Series1");
-            cbSeries.Items.Add( strWork );
+            cbSeries.Items.Add( rm.GetString("Series0") );
+            cbSeries.Items.Add( rm.GetString("Series1") );
 
             // Maps each stored key to its label text so settings can be shown by title; keys must
             // match those in DoDataExchange.
@@ -59,8 +56,7 @@ namespace ComSystem.Drivers.TORREZO
             m_TitleTbl[ string.Format("[node],{0}","ComHeader") ] = lbComHeader.Text;
             // Places the button flush in the bottom-right corner of the control's size as set by
             // InitializeComponent.
-            Point pt = new Point( this.Size.Width - bnDefault.Size.Width, this.Size.Height - bnDefault.Size.Height );
-            bnDefault.Location = pt;
+            bnDefault.Location = new Point( this.Size.Width - bnDefault.Size.Width, this.Size.Height - bnDefault.Size.Height );
 		}
 
 		/// <summary>
