@@ -44,8 +44,8 @@ namespace ComSystem.Drivers.TORREZO
 		private void InitializeComponent()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ComSystem.Drivers.TORREZO.DeviceControl));
-			this.AccessibleDescription = ((string)(resources.GetString("$this.AccessibleDescription")));
-			this.AccessibleName = ((string)(resources.GetString("$this.AccessibleName")));
+			this.AccessibleDescription = resources.GetString("$this.AccessibleDescription");
+			this.AccessibleName = resources.GetString("$this.AccessibleName");
 			this.AutoScroll = ((bool)(resources.GetObject("$this.AutoScroll")));
 			this.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMargin")));
 			this.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMinSize")));
@@ -69,33 +69,33 @@ namespace ComSystem.Drivers.TORREZO
 			switch (strGroup)
 			{
 				case "guidsystemdevice":
-					Combo.Items.Add("DT"); m_Tbl[(int)0] = "DT";
+					Combo.Items.Add("DT"); m_Tbl[0] = "DT";
 					break;
 				case "guibitdevice":
-					Combo.Items.Add("X");  m_Tbl[(int)0x80] = "X";
-					Combo.Items.Add("Y");  m_Tbl[(int)0x81] = "Y";
-					Combo.Items.Add("R");  m_Tbl[(int)0x82] = "R";
-					Combo.Items.Add("R9"); m_Tbl[(int)0x83] = "R9";
-					Combo.Items.Add("L");  m_Tbl[(int)0x84] = "L";
-					Combo.Items.Add("T");  m_Tbl[(int)0xE0] = "T";
-					Combo.Items.Add("C");  m_Tbl[(int)0xE1] = "C";
-					Combo.Items.Add("DT"); m_Tbl[(int)0x00] = "DT";
-					Combo.Items.Add("DT9");m_Tbl[(int)0x01] = "DT9";
-					Combo.Items.Add("FL"); m_Tbl[(int)0x10] = "FL";
-					Combo.Items.Add("LD"); m_Tbl[(int)0x02] = "LD";
+					Combo.Items.Add("X");  m_Tbl[0x80] = "X";
+					Combo.Items.Add("Y");  m_Tbl[0x81] = "Y";
+					Combo.Items.Add("R");  m_Tbl[0x82] = "R";
+					Combo.Items.Add("R9"); m_Tbl[0x83] = "R9";
+					Combo.Items.Add("L");  m_Tbl[0x84] = "L";
+					Combo.Items.Add("T");  m_Tbl[0xE0] = "T";
+					Combo.Items.Add("C");  m_Tbl[0xE1] = "C";
+					Combo.Items.Add("DT"); m_Tbl[0x00] = "DT";
+					Combo.Items.Add("DT9");m_Tbl[0x01] = "DT9";
+					Combo.Items.Add("FL"); m_Tbl[0x10] = "FL";
+					Combo.Items.Add("LD"); m_Tbl[0x02] = "LD";
 					break;
 				case "guiworddevice":
-					Combo.Items.Add("DT"); m_Tbl[(int)0x00] = "DT";
-					Combo.Items.Add("DT9");m_Tbl[(int)0x01] = "DT9";
-					Combo.Items.Add("FL"); m_Tbl[(int)0x10] = "FL";
-					Combo.Items.Add("LD"); m_Tbl[(int)0x02] = "LD";
-					Combo.Items.Add("EV"); m_Tbl[(int)0x61] = "EV";
-					Combo.Items.Add("SV"); m_Tbl[(int)0x60] = "SV";
-					Combo.Items.Add("WX"); m_Tbl[(int)0x80] = "WX";
-					Combo.Items.Add("WY"); m_Tbl[(int)0x81] = "WY";
-					Combo.Items.Add("WR"); m_Tbl[(int)0x82] = "WR";
-					Combo.Items.Add("WR9");m_Tbl[(int)0x83] = "WR9";
-					Combo.Items.Add("WL"); m_Tbl[(int)0x84] = "WL";
+					Combo.Items.Add("DT"); m_Tbl[0x00] = "DT";
+					Combo.Items.Add("DT9");m_Tbl[0x01] = "DT9";
+					Combo.Items.Add("FL"); m_Tbl[0x10] = "FL";
+					Combo.Items.Add("LD"); m_Tbl[0x02] = "LD";
+					Combo.Items.Add("EV"); m_Tbl[0x61] = "EV";
+					Combo.Items.Add("SV"); m_Tbl[0x60] = "SV";
+					Combo.Items.Add("WX"); m_Tbl[0x80] = "WX";
+					Combo.Items.Add("WY"); m_Tbl[0x81] = "WY";
+					Combo.Items.Add("WR"); m_Tbl[0x82] = "WR";
+					Combo.Items.Add("WR9");m_Tbl[0x83] = "WR9";
+					Combo.Items.Add("WL"); m_Tbl[0x84] = "WL";
 					break;
 				default:
 					return;
